@@ -101,6 +101,7 @@ namespace Shared
             aa.X = 0;
             aa.Y = 0;
             view.RealView.Frame = aa;
+            leftView.AddSubview(view.RealView);
         }
 
         /// <summary>
