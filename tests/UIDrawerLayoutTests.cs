@@ -26,10 +26,10 @@ namespace Shared.Tests
             Assert.Empty(Moves());
             Finger.Drag(drawer.RealView, (10, 100), (110, 100));
             Finger.Drag(drawer.RealView, (10, 100), (110, 100));
-            Assert.Equal(new[] { 0f }, Moves());
+            Assert.Equal(new[] { 300f }, Moves());
             Assert.Equal("transform.translation.x", ((CABasicAnimation)leftPanel.Layer.Animations[0]).KeyPath);
             Finger.Drag(drawer.RealView, (200, 100), (100, 100));
-            Assert.Equal(new[] { 0f, -300f }, Moves());
+            Assert.Equal(new[] { 300f, 0f }, Moves());
         }
 
         [Fact]
@@ -55,11 +55,11 @@ namespace Shared.Tests
             drawer.MoveLeftView(100);
             Assert.Equal(-200, (int)leftPanel.Frame.X);
             drawer.ResetView();
-            Assert.Equal(0, (int)leftPanel.Frame.X);
+            Assert.Equal(-300, (int)leftPanel.Frame.X);
 
             drawer.OpenLeftMenu();
             drawer.MoveLeftView(100);
-            Assert.Equal(-100, (int)leftPanel.Frame.X);
+            Assert.Equal(-400, (int)leftPanel.Frame.X);
             drawer.ResetView();
             Assert.Equal(-300, (int)leftPanel.Frame.X);
         }

@@ -72,11 +72,11 @@ namespace Shared
         {
             if (bShow == true)
             {
-                leftView.Layer.AddAnimation(moveX(0), null);
+                leftView.Layer.AddAnimation(moveX((float)mUIDrawerLayout.Frame.Width), null);
             }
             else
             {
-                leftView.Layer.AddAnimation(moveX(-(float)mUIDrawerLayout.Frame.Width), null);
+                leftView.Layer.AddAnimation(moveX(0), null);
             }
         }
 
@@ -114,7 +114,7 @@ namespace Shared
             CoreGraphics.CGRect aa = leftView.Frame;
             if (IsDrawerOpen == true)
             {
-                aa.X = -XX;
+                aa.X = -mUIDrawerLayout.Frame.Width - XX;
             }
             else
             {
@@ -136,7 +136,7 @@ namespace Shared
             }
             else
             {
-                aa.X = 0;
+                aa.X = -mUIDrawerLayout.Frame.Width;
             }
             leftView.Frame = aa;
         }
