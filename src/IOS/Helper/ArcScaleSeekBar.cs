@@ -135,17 +135,17 @@ namespace Shared
 		/// <param name="endColor">End color.</param>
 		public void SetProgressBarColors(uint startColor,uint endColor)
 		{
-			Byte startblue = (Byte)((startColor / 0x100 / 0x100) % 0x100);
+			Byte startred = (Byte)((startColor / 0x100 / 0x100) % 0x100);
 			Byte startgreen = (Byte)((startColor / 0x100) % 0x100);
-			Byte startred = (Byte)(startColor % 0x100);
+			Byte startblue = (Byte)(startColor % 0x100);
 			Byte startalpha = (Byte)((startColor / 0x100 / 0x100 / 0x100) % 0x100);
-			UIKit.UIColor startUicolor = UIKit.UIColor.FromRGBA(startblue,startgreen,startred,startalpha);
+			UIKit.UIColor startUicolor = UIKit.UIColor.FromRGBA(startred,startgreen,startblue,startalpha);
 
-			Byte endblue = (Byte)((endColor / 0x100 / 0x100) % 0x100);
+			Byte endred = (Byte)((endColor / 0x100 / 0x100) % 0x100);
 			Byte endgreen = (Byte)((endColor / 0x100) % 0x100);
-			Byte endred = (Byte)(endColor % 0x100);
+			Byte endblue = (Byte)(endColor % 0x100);
 			Byte endalpha = (Byte)((endColor / 0x100 / 0x100 / 0x100) % 0x100);
-			UIKit.UIColor endUicolor = UIKit.UIColor.FromRGBA(endblue,endgreen,endred,endalpha);
+			UIKit.UIColor endUicolor = UIKit.UIColor.FromRGBA(endred,endgreen,endblue,endalpha);
 
 
 			mRENVETOArcScaleSeekBar.SetProgressBarColors(startUicolor,endUicolor);
@@ -165,11 +165,11 @@ namespace Shared
 		/// <value>The color of the progress text.</value>
 		public uint ProgressTextColor {
 			set {
-				Byte _blue = (Byte)((value / 0x100 / 0x100) % 0x100);
+				Byte _red = (Byte)((value / 0x100 / 0x100) % 0x100);
 				Byte _green = (Byte)((value / 0x100) % 0x100);
-				Byte _red = (Byte)(value % 0x100);
+				Byte _blue = (Byte)(value % 0x100);
 				Byte _alpha = (Byte)((value / 0x100 / 0x100 / 0x100) % 0x100);
-                mRENVETOArcScaleSeekBar.MProgressTextColor =  UIKit.UIColor.FromRGBA(_blue, _green, _red, _alpha);
+                mRENVETOArcScaleSeekBar.MProgressTextColor =  UIKit.UIColor.FromRGBA(_red, _green, _blue, _alpha);
 			}
 		}
 		/// <summary>

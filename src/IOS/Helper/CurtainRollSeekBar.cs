@@ -160,11 +160,11 @@ namespace Shared
 		/// <value>The color of the progress text.</value>
 		public uint ProgressTextColor {
 			set {
-				Byte _blue = (Byte)((value / 0x100 / 0x100) % 0x100);
+				Byte _red = (Byte)((value / 0x100 / 0x100) % 0x100);
 				Byte _green = (Byte)((value / 0x100) % 0x100);
-				Byte _red = (Byte)(value % 0x100);
+				Byte _blue = (Byte)(value % 0x100);
 				Byte _alpha = (Byte)((value / 0x100 / 0x100 / 0x100) % 0x100);
-                mRENVETORollCurtainSeekBar.MProgressTextColor =  UIKit.UIColor.FromRGBA(_blue, _green, _red, _alpha);
+                mRENVETORollCurtainSeekBar.MProgressTextColor =  UIKit.UIColor.FromRGBA(_red, _green, _blue, _alpha);
 			}
 		}
 		/// <summary>

@@ -91,11 +91,11 @@ namespace Shared
 		public uint LockViewCorrectColor
 		{
 			set {
-				Byte _blue = (Byte)((value / 0x100 / 0x100) % 0x100);
+				Byte _red = (Byte)((value / 0x100 / 0x100) % 0x100);
 				Byte _green = (Byte)((value / 0x100) % 0x100);
-				Byte _red = (Byte)(value % 0x100);
+				Byte _blue = (Byte)(value % 0x100);
 				Byte _alpha = (Byte)((value / 0x100 / 0x100 / 0x100) % 0x100);
-				mRENVETOGestureLockView.SelectedLineColor = UIKit.UIColor.FromRGBA(_blue, _green, _red, _alpha);
+				mRENVETOGestureLockView.SelectedLineColor = UIKit.UIColor.FromRGBA(_red, _green, _blue, _alpha);
 		     }
 		}
 		
@@ -105,11 +105,11 @@ namespace Shared
 		public uint LockViewErrorColor
 		{
 			set {
-				Byte _blue = (Byte)((value / 0x100 / 0x100) % 0x100);
+				Byte _red = (Byte)((value / 0x100 / 0x100) % 0x100);
 				Byte _green = (Byte)((value / 0x100) % 0x100);
-				Byte _red = (Byte)(value % 0x100);
+				Byte _blue = (Byte)(value % 0x100);
 				Byte _alpha = (Byte)((value / 0x100 / 0x100 / 0x100) % 0x100);
-				mRENVETOGestureLockView.ErrorLineColor = UIKit.UIColor.FromRGBA(_blue, _green, _red, _alpha);
+				mRENVETOGestureLockView.ErrorLineColor = UIKit.UIColor.FromRGBA(_red, _green, _blue, _alpha);
 		     }
 		}
 		#endregion
