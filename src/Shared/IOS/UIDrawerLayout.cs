@@ -32,10 +32,10 @@ namespace Shared
             viewGroup.Layer.MasksToBounds = true;
             leftView = new UIKit.UIView(new CoreGraphics.CGRect(0, 0, Shared.Application.CurrentWidth, Shared.Application.CurrentHeight));
 
-            CoreGraphics.CGRect afw = leftView.Frame;
-            afw.Y = 0;
-            afw.X = -Shared.Application.CurrentWidth;
-            leftView.Frame = afw;
+            CoreGraphics.CGRect leftFrame = leftView.Frame;
+            leftFrame.Y = 0;
+            leftFrame.X = -Shared.Application.CurrentWidth;
+            leftView.Frame = leftFrame;
 
             leftView.BackgroundColor = UIKit.UIColor.Yellow;
             viewGroup.AddSubview(leftView);
@@ -82,13 +82,13 @@ namespace Shared
 
         private CoreAnimation.CABasicAnimation moveX(float X)
         {
-            var op = CoreAnimation.CABasicAnimation.FromKeyPath("transform.translation.x");//keypath参数需要设置样式
-            op.To = Foundation.NSNumber.FromFloat(X);
-            op.Duration = 0.2f;
-            op.RemovedOnCompletion = false;
-            op.RepeatCount = 1;
-            op.FillMode = CoreAnimation.CAFillMode.Forwards;
-            return op;
+            var animation = CoreAnimation.CABasicAnimation.FromKeyPath("transform.translation.x");//keypath参数需要设置样式
+            animation.To = Foundation.NSNumber.FromFloat(X);
+            animation.Duration = 0.2f;
+            animation.RemovedOnCompletion = false;
+            animation.RepeatCount = 1;
+            animation.FillMode = CoreAnimation.CAFillMode.Forwards;
+            return animation;
         }
 
         public void AddLeftView(View view)
@@ -97,30 +97,30 @@ namespace Shared
             {
                 return;
             }
-            CoreGraphics.CGRect aa = leftView.Frame;
-            aa.X = 0;
-            aa.Y = 0;
-            view.RealView.Frame = aa;
+            CoreGraphics.CGRect frame = leftView.Frame;
+            frame.X = 0;
+            frame.Y = 0;
+            view.RealView.Frame = frame;
             leftView.AddSubview(view.RealView);
         }
 
         /// <summary>
         /// 移动view
         /// </summary>
-        /// <param name="XX"></param>
-        public void MoveLeftView(nfloat XX)
+        /// <param name="offsetX"></param>
+        public void MoveLeftView(nfloat offsetX)
         {
 
-            CoreGraphics.CGRect aa = leftView.Frame;
+            CoreGraphics.CGRect frame = leftView.Frame;
             if (IsDrawerOpen == true)
             {
-                aa.X = -mUIDrawerLayout.Frame.Width - XX;
+                frame.X = -mUIDrawerLayout.Frame.Width - offsetX;
             }
             else
             {
-                aa.X = -mUIDrawerLayout.Frame.Width + XX;
+                frame.X = -mUIDrawerLayout.Frame.Width + offsetX;
             }
-            leftView.Frame = aa;
+            leftView.Frame = frame;
 
         }
 
@@ -129,16 +129,16 @@ namespace Shared
         /// </summary>
         public void ResetView()
         {
-            CoreGraphics.CGRect aa = leftView.Frame;
+            CoreGraphics.CGRect frame = leftView.Frame;
             if (IsDrawerOpen == true)
             {
-                aa.X = -mUIDrawerLayout.Frame.Width;
+                frame.X = -mUIDrawerLayout.Frame.Width;
             }
             else
             {
-                aa.X = -mUIDrawerLayout.Frame.Width;
+                frame.X = -mUIDrawerLayout.Frame.Width;
             }
-            leftView.Frame = aa;
+            leftView.Frame = frame;
         }
 
         private class MyUIDrawerLayout : UIKit.UIView
@@ -161,16 +161,16 @@ namespace Shared
             public override void TouchesBegan(Foundation.NSSet touches, UIKit.UIEvent evt)
             {
 
-                CoreGraphics.CGPoint bb = (touches.AnyObject as UIKit.UITouch).LocationInView(this);
-                mLastX = bb.X;
-                mLastY = bb.Y;
-                mUIDrawerLayout?.TouchEvent(EventActions.Down, ((touches.AnyObject as UIKit.UITouch).LocationInView(this)));
+                CoreGraphics.CGPoint point = (touches.AnyObject as UIKit.UITouch).LocationInView(this);
+                mLastX = point.X;
+                mLastY = point.Y;
+                mUIDrawerLayout?.TouchEvent(EventActions.Down, point);
             }
             public override void TouchesMoved(Foundation.NSSet touches, UIKit.UIEvent evt)
             {
-                CoreGraphics.CGPoint aa = (touches.AnyObject as UIKit.UITouch).LocationInView(this);
-                moveWithPoint(aa);
-                mUIDrawerLayout?.TouchEvent(EventActions.Move, ((touches.AnyObject as UIKit.UITouch).LocationInView(this)));
+                CoreGraphics.CGPoint point = (touches.AnyObject as UIKit.UITouch).LocationInView(this);
+                moveWithPoint(point);
+                mUIDrawerLayout?.TouchEvent(EventActions.Move, point);
             }
             public override void TouchesEnded(Foundation.NSSet touches, UIKit.UIEvent evt)
             {
@@ -184,10 +184,8 @@ namespace Shared
             private void moveWithPoint(CoreGraphics.CGPoint movePoint)
             {
 
-                nfloat aa = movePoint.X;
-                nfloat bb = movePoint.Y;
-                nfloat dx = aa - mLastX;//移动的x坐标差
-                nfloat dy = bb - mLastY;//移动的y坐标差
+                nfloat dx = movePoint.X - mLastX;//移动的x坐标差
+                nfloat dy = movePoint.Y - mLastY;//移动的y坐标差
                 if (Math.Abs(dy) < Math.Abs(dx))
                 {//如果y轴移动半径大于x轴移动半径,那么我们直接不处理
                     if (dx > mTouchSlop)
