@@ -16,11 +16,11 @@ namespace Shared
             if (status == ABAuthorizationStatus.NotDetermined)
             {
                 NSError error;
-                ABAddressBook.Create(out error).RequestAccess((b, ss) =>
+                ABAddressBook.Create(out error).RequestAccess((granted, requestError) =>
                 {
                     Application.RunOnMainThread(() =>
                     {
-                        if (b)
+                        if (granted)
                         {
                             ABPeoplePickerNavigationController picker = new ABPeoplePickerNavigationController();
                             picker.Cancelled += Picker_Cancelled;

@@ -29,7 +29,7 @@ namespace Shared
             public MyRefreshScrolViewLayout(VerticalRefreshLayout view)
             {
                 _view = view;
-                this.Scrolled += (object sender, EventArgs e) => { _view?.ScrolledEventHandler?.Invoke(this, new MouseEventArgs() { X = (float)(sender as MyRefreshScrolViewLayout).ContentOffset.X, Y = (float)(sender as MyRefreshScrolViewLayout).ContentOffset.Y }); };
+                this.Scrolled += (object sender, EventArgs e) => { _view?.ScrolledEventHandler?.Invoke(this, new MouseEventArgs() { X = (float)ContentOffset.X, Y = (float)ContentOffset.Y }); };
             }
 
             public override void TouchesBegan(Foundation.NSSet touches, UIKit.UIEvent evt)
@@ -116,11 +116,11 @@ namespace Shared
             viewList[0].RealView.Frame = first;
             for (int i = 1; i < viewList.Count; i++)
             {
-                CoreGraphics.CGRect aa = viewList[i].RealView.Frame;
-                aa.Y = viewList[i - 1].RealView.Frame.Bottom;
-                viewList[i].RealView.Frame = aa;
+                CoreGraphics.CGRect frame = viewList[i].RealView.Frame;
+                frame.Y = viewList[i - 1].RealView.Frame.Bottom;
+                viewList[i].RealView.Frame = frame;
             }
-            ((realViewGroup as MyRefreshScrolViewLayout)).ContentSize = new CoreGraphics.CGSize(0, (viewList[viewList.Count - 1].Bottom <= Height) ? Height + 1 : viewList[viewList.Count - 1].Bottom);
+            mUIScrollView.ContentSize = new CoreGraphics.CGSize(0, (viewList[viewList.Count - 1].Bottom <= Height) ? Height + 1 : viewList[viewList.Count - 1].Bottom);
         }
 
         public override void RemoveAll()
