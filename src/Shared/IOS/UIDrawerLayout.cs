@@ -130,14 +130,7 @@ namespace Shared
         public void ResetView()
         {
             CoreGraphics.CGRect frame = leftView.Frame;
-            if (IsDrawerOpen == true)
-            {
-                frame.X = -mUIDrawerLayout.Frame.Width;
-            }
-            else
-            {
-                frame.X = -mUIDrawerLayout.Frame.Width;
-            }
+            frame.X = -mUIDrawerLayout.Frame.Width;
             leftView.Frame = frame;
         }
 
